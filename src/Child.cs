@@ -20,8 +20,7 @@ public class Child : MonoBehaviour
         // Random.Range with ints excludes the upper bound, so pos needs at least 9 entries
         // (indices 0..8).
         int i = Random.Range(0, 9);
-        Vector3 par = (pos[i]);
-        transform.position = par;
+        transform.position = pos[i];
         gameObject.SetActive(true);
     }
     
