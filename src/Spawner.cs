@@ -14,9 +14,9 @@ public class Spawner : MonoBehaviour
         int i2 = Random.Range(0, 3);
         int i3 = Random.Range(0, 3);
 
-        Vector2 bs_pos = (pos[i1]);
-        Vector2 mm_pos = (pos[i2]);
-        Vector2 k_pos = (pos[i3]);
+        Vector2 bs_pos = pos[i1];
+        Vector2 mm_pos = pos[i2];
+        Vector2 k_pos = pos[i3];
 
         Instantiate(bs, bs_pos, Quaternion.identity);
         Instantiate(mm, mm_pos, Quaternion.identity);
